@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.ComponentManagement.Enums;
+
+public enum ComponentInfoState
+{
+}

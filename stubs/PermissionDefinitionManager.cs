@@ -25,11 +25,6 @@ public class PermissionDefinitionManager : IPermissionDefinitionContext, ISingle
         }
     }
 
-    public IReadOnlyCollection<PermissionGroupDefinition> GetGroups()
-    {
-        return _groups.Values;
-    }
-
     public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName, MultiTenancySides multiTenancySide)
     {
         var group = new PermissionGroupDefinition { Name = name, DisplayName = displayName, MultiTenancySide = multiTenancySide };

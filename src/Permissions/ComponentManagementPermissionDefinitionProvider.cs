@@ -17,15 +17,15 @@ public class ComponentManagementPermissionDefinitionProvider : PermissionDefinit
     /// </summary>
     public override void PostDefine(IPermissionDefinitionContext context)
     {
-        var agriculturalProvisionPermissionGroupDefinition = context.GetGroup(ComponentManagementPermissions.GroupName);
+        var permissionGroup = context.GetGroup(ComponentManagementPermissions.GroupName);
         // One checker instance is shared by every permission in the group; it holds only the
         // feature name.
-        var agriculturalProvisionEnableSimpleStateChecker = new ComponentManagementEnableSimpleStateChecker(ComponentManagementFeatures.EnableModule);
+        var enableSimpleStateChecker = new ComponentManagementEnableSimpleStateChecker(ComponentManagementFeatures.EnableModule);
         // GetPermissionsWithChildren includes Create, Update and Delete as well, so disabling the
         // module hides every permission in the group, not just the parent ones.
-        foreach (var permissionDefinition in agriculturalProvisionPermissionGroupDefinition.GetPermissionsWithChildren())
+        foreach (var permissionDefinition in permissionGroup.GetPermissionsWithChildren())
         {
-            permissionDefinition.StateCheckers.Add(agriculturalProvisionEnableSimpleStateChecker);
+            permissionDefinition.StateCheckers.Add(enableSimpleStateChecker);
         }
     }
 

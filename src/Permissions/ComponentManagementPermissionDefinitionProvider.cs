@@ -34,19 +34,19 @@ public class ComponentManagementPermissionDefinitionProvider : PermissionDefinit
         // MultiTenancySides.Both lets both host and tenant users be granted these permissions.
         var myGroup = context.AddGroup(ComponentManagementPermissions.GroupName, L("Permission:ComponentManagement"), MultiTenancySides.Both);
 
-        var ics_ComponentYard_ComponentInfo = myGroup.AddPermission(ComponentManagementPermissions.ComponentInfo.Default, L("Permission:ComponentInfo"), multiTenancySide: MultiTenancySides.Both);
+        var componentInfoPermission = myGroup.AddPermission(ComponentManagementPermissions.ComponentInfo.Default, L("Permission:ComponentInfo"), multiTenancySide: MultiTenancySides.Both);
         // Children are only effective when the parent Default permission is also granted.
-        ics_ComponentYard_ComponentInfo.AddChild(ComponentManagementPermissions.ComponentInfo.Create, L("Permission:Create"), multiTenancySide: MultiTenancySides.Both);
-        ics_ComponentYard_ComponentInfo.AddChild(ComponentManagementPermissions.ComponentInfo.Update, L("Permission:Update"), multiTenancySide: MultiTenancySides.Both);
-        ics_ComponentYard_ComponentInfo.AddChild(ComponentManagementPermissions.ComponentInfo.Delete, L("Permission:Delete"), multiTenancySide: MultiTenancySides.Both);
+        componentInfoPermission.AddChild(ComponentManagementPermissions.ComponentInfo.Create, L("Permission:Create"), multiTenancySide: MultiTenancySides.Both);
+        componentInfoPermission.AddChild(ComponentManagementPermissions.ComponentInfo.Update, L("Permission:Update"), multiTenancySide: MultiTenancySides.Both);
+        componentInfoPermission.AddChild(ComponentManagementPermissions.ComponentInfo.Delete, L("Permission:Delete"), multiTenancySide: MultiTenancySides.Both);
 
 
         // The Componen spelling must stay as it is: it is part of the stored permission name, and
         // changing it would orphan existing grants.
-        var ics_ComponentYard_ComponentPedestalComponenCurrent = myGroup.AddPermission(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Default, L("Permission:ComponentPedestalComponenCurrent"), multiTenancySide: MultiTenancySides.Both);
-        ics_ComponentYard_ComponentPedestalComponenCurrent.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Create, L("Permission:Create"), multiTenancySide: MultiTenancySides.Both);
-        ics_ComponentYard_ComponentPedestalComponenCurrent.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Update, L("Permission:Update"), multiTenancySide: MultiTenancySides.Both);
-        ics_ComponentYard_ComponentPedestalComponenCurrent.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Delete, L("Permission:Delete"), multiTenancySide: MultiTenancySides.Both);
+        var componentPedestalComponenCurrentPermission = myGroup.AddPermission(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Default, L("Permission:ComponentPedestalComponenCurrent"), multiTenancySide: MultiTenancySides.Both);
+        componentPedestalComponenCurrentPermission.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Create, L("Permission:Create"), multiTenancySide: MultiTenancySides.Both);
+        componentPedestalComponenCurrentPermission.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Update, L("Permission:Update"), multiTenancySide: MultiTenancySides.Both);
+        componentPedestalComponenCurrentPermission.AddChild(ComponentManagementPermissions.ComponentPedestalComponenCurrent.Delete, L("Permission:Delete"), multiTenancySide: MultiTenancySides.Both);
 
 
 
